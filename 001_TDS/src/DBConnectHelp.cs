@@ -4,7 +4,7 @@ using System.IO;
 using System.Net;
 using System.Windows.Forms;
 
-namespace TDS
+namespace TDS.Modules
 {
     class DBConnectHelp
     {

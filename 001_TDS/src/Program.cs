@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using TDS.Modules;
 
 namespace TDS
 {
@@ -7,6 +8,8 @@ namespace TDS
     {
         public static string Connection = null;
         public static string Password = null;
+        // The portal's address, without a trailing slash; each program's App.config sets it.
+        public static string PortalUrl = System.Configuration.ConfigurationManager.AppSettings["PortalUrl"];
         [STAThread]
         static void Main()
         {

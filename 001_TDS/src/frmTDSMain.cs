@@ -67,7 +67,7 @@ namespace TDS
             timer.Start();
             // Navigate is asynchronous, so the login fields may not exist yet when a user is
             // selected.
-            wbTDS.Navigate("https://www.tdscpc.gov.in/app/login.xhtml");
+            wbTDS.Navigate(Program.PortalUrl + "/app/login.xhtml");
 
             try
             {
@@ -116,7 +116,7 @@ namespace TDS
                 // no reload happens. Changing these strings breaks the check.
                 if (lblOnlineStatus.Text == "Application Offline.")
                 {
-                    wbTDS.Navigate("https://www.tdscpc.gov.in/app/login.xhtml");
+                    wbTDS.Navigate(Program.PortalUrl + "/app/login.xhtml");
                 }
                 lblOnlineStatus.Text = "Application Online.";
                 lblOnlineStatus.ForeColor = System.Drawing.Color.Green;
@@ -206,7 +206,7 @@ namespace TDS
                         AutoClosingMessageBox.Show("Please Wait...", "Auto Close", 2000);
                         // Success is judged by an exact match with the app root address, trailing
                         // slash included.
-                        if (wbTDS.Url.ToString() == "https://www.tdscpc.gov.in/app/")
+                        if (wbTDS.Url.ToString() == Program.PortalUrl + "/app/")
                         {
 
                             txtSelectUser.Text = null;
@@ -275,7 +275,7 @@ namespace TDS
                 nullFucntion();
                 if (rdoConsole.Checked)
                 {
-                    wbTDS.Navigate("https://www.tdscpc.gov.in/app/ded/nsdlconsofile.xhtml");
+                    wbTDS.Navigate(Program.PortalUrl + "/app/ded/nsdlconsofile.xhtml");
                     AutoClosingMessageBox.Show("Please wait...", "Auto Close", 3000);
                     cmbFinancialYear.Items.Clear();
                     cmbFormType.Items.Clear();
@@ -332,7 +332,7 @@ namespace TDS
                 nullFucntion();
                 if (rdoF16.Checked)
                 {
-                    wbTDS.Navigate("https://www.tdscpc.gov.in/app/ded/download16.xhtml");
+                    wbTDS.Navigate(Program.PortalUrl + "/app/ded/download16.xhtml");
                     AutoClosingMessageBox.Show("Please wait...", "Auto Close", 3000);
                     cmbFinancialYear.Items.Clear();
                     cmbFormType.Items.Clear();
@@ -357,7 +357,7 @@ namespace TDS
                 nullFucntion();
                 if (rdoF16A.Checked)
                 {
-                    wbTDS.Navigate("https://www.tdscpc.gov.in/app/ded/download16a.xhtml");
+                    wbTDS.Navigate(Program.PortalUrl + "/app/ded/download16a.xhtml");
                     AutoClosingMessageBox.Show("Please wait...", "Auto Close", 3000);
                     cmbFinancialYear.Items.Clear();
                     cmbFormType.Items.Clear();
@@ -382,7 +382,7 @@ namespace TDS
                 nullFucntion();
                 if (rdoCorrection.Checked)
                 {
-                    wbTDS.Navigate("https://www.tdscpc.gov.in/app/ded/crrctnwelcome.xhtml");
+                    wbTDS.Navigate(Program.PortalUrl + "/app/ded/crrctnwelcome.xhtml");
                     AutoClosingMessageBox.Show("Please wait...", "Auto Close", 3000);
                     cmbFinancialYear.Items.Clear();
                     cmbFormType.Items.Clear();
@@ -410,7 +410,7 @@ namespace TDS
                 nullFucntion();
                 if (rdoJustification.Checked)
                 {
-                    wbTDS.Navigate("https://www.tdscpc.gov.in/app/ded/justrepdwnld.xhtml");
+                    wbTDS.Navigate(Program.PortalUrl + "/app/ded/justrepdwnld.xhtml");
                     AutoClosingMessageBox.Show("Please wait...", "Auto Close", 3000);
                     cmbFinancialYear.Items.Clear();
                     cmbFormType.Items.Clear();
@@ -907,7 +907,7 @@ namespace TDS
                 if (rdoRequestDownload.Checked)
                 {
                     // This page fills no combos and has no wait message.
-                    wbTDS.Navigate("https://www.tdscpc.gov.in/app/ded/filedownload.xhtml");
+                    wbTDS.Navigate(Program.PortalUrl + "/app/ded/filedownload.xhtml");
                 }
             }
             catch (Exception)
@@ -976,7 +976,7 @@ namespace TDS
                 // message exactly for the redirect to happen.
                 if (tag.InnerText == "Statement for the specified search criteria has been enabled for correction and correction is either in progress or in submitted state. Please check status in 'Track Correction Request' screen under 'Defaults' menu")
                 {
-                    wbTDS.Navigate("https://www.tdscpc.gov.in/app/ded/corrdownload.xhtml");
+                    wbTDS.Navigate(Program.PortalUrl + "/app/ded/corrdownload.xhtml");
                 }
             }
         }
@@ -987,9 +987,9 @@ namespace TDS
             {
                 // The wait message sits between the two calls so the logout request is under way
                 // before the login page is requested.
-                wbTDS.Navigate("https://www.tdscpc.gov.in/app/logout.xhtml");
+                wbTDS.Navigate(Program.PortalUrl + "/app/logout.xhtml");
                 AutoClosingMessageBox.Show("Please wait for login...", "Auto Close", 3000);
-                wbTDS.Navigate("https://www.tdscpc.gov.in/app/login.xhtml");
+                wbTDS.Navigate(Program.PortalUrl + "/app/login.xhtml");
             }
             catch (Exception)
             {

@@ -3,7 +3,9 @@ using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
-using TDSPAN.Code;
+using TDS;
+using TDS.Code;
+using TDS.Modules;
 using MSExcel = Microsoft.Office.Interop.Excel;
 
 namespace TDSPAN
@@ -109,7 +111,7 @@ namespace TDSPAN
         {
             try
             {
-                wbTDSPan.Navigate(@"https://www.tdscpc.gov.in/app/ded/panverify.xhtml");
+                wbTDSPan.Navigate(Program.PortalUrl + @"/app/ded/panverify.xhtml");
                 // The timed box sits between Navigate and reading the select element. The options
                 // are taken from the document as loaded at that point.
                 AutoClosingMessageBox.Show("Please wait...", "Auto Close", 3000);
@@ -449,7 +451,7 @@ namespace TDSPAN
             // No Interval is set, so the Timer default of 100 ms applies. Each tick runs the
             // connectivity check on the UI thread.
             timer.Start();
-            wbTDSPan.Navigate("https://www.tdscpc.gov.in/app/login.xhtml");
+            wbTDSPan.Navigate(Program.PortalUrl + "/app/login.xhtml");
             try
             {
                 cmbPanDataFinancialYear.Items.Clear();
@@ -523,7 +525,7 @@ namespace TDSPAN
                         AutoClosingMessageBox.Show("Please Wait...", "Auto Close", 2000);
                         // Success is decided only by an exact match with the portal's app root
                         // URL. Every other address is reported as invalid credentials.
-                        if (wbTDSPan.Url.ToString() == "https://www.tdscpc.gov.in/app/")
+                        if (wbTDSPan.Url.ToString() == Program.PortalUrl + "/app/")
                         {
                             // All paths clear the fields, so a user must be selected again and the
                             // captcha retyped before the next attempt.
@@ -574,9 +576,9 @@ namespace TDSPAN
             {
                 // The three-second box gives logout time to finish before the login page is
                 // requested.
-                wbTDSPan.Navigate(@"https://www.tdscpc.gov.in/app/logout.xhtml");
+                wbTDSPan.Navigate(Program.PortalUrl + @"/app/logout.xhtml");
                 AutoClosingMessageBox.Show("Please wait for login...","Auto Close",3000);
-                wbTDSPan.Navigate(@"https://www.tdscpc.gov.in/app/login.xhtml");
+                wbTDSPan.Navigate(Program.PortalUrl + @"/app/login.xhtml");
             }
             catch (Exception)
             {
@@ -704,7 +706,7 @@ namespace TDSPAN
                 // "@", so the first online tick does not navigate.
                 if (lblOnlineStatus.Text == "Application Offline.")
                 {
-                    wbTDSPan.Navigate(@"https://www.tdscpc.gov.in/app/login.xhtml");
+                    wbTDSPan.Navigate(Program.PortalUrl + @"/app/login.xhtml");
                 }
                 lblOnlineStatus.Text = "Application Online.";
                 lblOnlineStatus.ForeColor = System.Drawing.Color.Green;

@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace TDS
+{
+    public partial class About : Form
+    {
+        public About()
+        {
+            InitializeComponent();
+            lblProductName.Text = Application.ProductName;
+            lblVersion.Text = "Version " + Application.ProductVersion;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}

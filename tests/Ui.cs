@@ -13,8 +13,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Runs test bodies on one WinForms UI thread. A timer on that thread closes every message box
-    /// (recording caption and text in Seen) and hands every other new form to OnForm.
+    /// Runs test bodies on one WinForms UI thread. A timer on that thread closes every message box,
+    /// timed ones too (recording caption and text in Seen), and hands every other new form to OnForm.
     /// </summary>
     static class Ui
     {
@@ -23,6 +23,7 @@ namespace Tests
         static readonly HashSet<Form> known = new HashSet<Form>();
         public static readonly List<string> Seen = new List<string>();
         public static Action<Form> OnForm;
+        static Exception failure;
 
         public static void Run(Action body)
         {
@@ -54,11 +55,16 @@ namespace Tests
                 host.BeginInvoke(new Action(() =>
                 {
                     started = true;
+                    failure = null;
                     Seen.Clear();
                     OnForm = null;
                     try
                     {
                         body();
+                        if (failure != null)
+                        {
+                            throw failure;
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -95,11 +101,20 @@ namespace Tests
                 {
                     Seen.Add(form.Text + "|" + form.Controls[0].Text);
                     known.Add(form);
+                    form.Close();
                 }
                 else if (OnForm != null)
                 {
                     known.Add(form);
-                    OnForm(form);
+                    try
+                    {
+                        OnForm(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                        form.Close();
+                    }
                 }
             }
         }

@@ -51,6 +51,8 @@ namespace TDS
 
         private void RefreshData()
         {
+            // The token is static: a statement without one must not show the previous token.
+            tokenNumber = null;
             // Populate form with Data from Databse
             if (frmTDSMain.formType == "24")
             {

@@ -820,7 +820,7 @@ namespace TDS
                     DateTime tp = DateTime.Parse(txtDateOnTaxDepo.Text);
                     dateTimePicker.Format = DateTimePickerFormat.Custom;
                     dateTimePicker.CustomFormat = "dd-MMM-yyyy";
-                    dateTimePicker.Text = tp.ToString();
+                    dateTimePicker.Value = tp;
                 }
 
             }

@@ -9,4 +9,4 @@ if [ -z "$DISPLAY" ]; then
     export DISPLAY=:91
     sleep 1
 fi
-mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe tests/bin/Debug/net48/Tests.dll -parallel none
+mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe tests/bin/Debug/net48/Tests.dll -parallel none -noappdomain

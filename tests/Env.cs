@@ -19,7 +19,7 @@ namespace Tests
 
         static string FindRoot()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = Path.GetDirectoryName(typeof(Env).Assembly.Location);
             while (!File.Exists(Path.Combine(dir, "db", "schema.sql")))
             {
                 dir = Path.GetDirectoryName(dir.TrimEnd('/'));

@@ -34,6 +34,7 @@ namespace Tests
 
         public static void LogIn(Form main, string deductor)
         {
+            Type(main, "txtSelectUser", "");
             Type(main, "txtSelectUser", deductor);
             Type(main, "txtCaptcha", Browser(main).Document.GetElementById("captchaCode").InnerText);
             Ui.Get<Button>(main, "btnLogin").PerformClick();

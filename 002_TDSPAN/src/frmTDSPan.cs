@@ -172,6 +172,7 @@ namespace TDSPAN
             // entries.
             for (i = 0; i < frmPanData.datatableCount; i++)
             {
+                isInvalid = false;
                 if (i < frmPanData.datatableCount)
                 {
                     wbTDSPan.Document.GetElementById("pannumber").InnerText = frmPanData.Pan[i];
@@ -200,42 +201,34 @@ namespace TDSPAN
                             drwInvalid["Name"] = name[i];
                             dtblInvalid.Rows.Add(drwInvalid);
                             // When a span reads "Invalid PAN", the row goes to the invalid table
-                            // and i is advanced here, so the following ID is filled in and
-                            // submitted inside this span scan; the for loop still adds its own
-                            // increment when the pass ends.
-                            i++;
-                            wbTDSPan.Document.GetElementById("pannumber").InnerText = frmPanData.Pan[i];
-                            wbTDSPan.Document.GetElementById("frmType1").SetAttribute("value", formTypeSend);
-                            while (wbTDSPan.ReadyState != WebBrowserReadyState.Complete)
-                                Application.DoEvents();
-                            wbTDSPan.Document.GetElementById("clickGo1").InvokeMember("Click");
-
+                            // only; the next pass submits the following ID.
+                            isInvalid = true;
                         }
 
                     }
 
                 }
-                // After the invalid branch has advanced i, it can equal datatableCount; in that
-                // case status and name are not read from the page.
-                if (i < frmPanData.datatableCount)
+                // An invalid PAN has no status and name on the page and no row in the valid table.
+                if (!isInvalid)
                 {
                     AutoClosingMessageBox.Show("Please wait feaching data....", "Auto Close", 3000);
                     // The result is read from elements with ids "status" and "name". If the portal
                     // renames them, GetElementById returns null and this line throws.
                     status[i] = wbTDSPan.Document.GetElementById("status").InnerText;
                     name[i] = wbTDSPan.Document.GetElementById("name").InnerText;
+                    drw = dtbl.NewRow();
+                    drw["DeCode"] = frmPanData.DeCodeArr[i];
+                    drw["Pan"] = frmPanData.Pan[i];
+                    drw["DName"] = frmPanData.DNameArr[i];
+                    drw["Status"] = status[i];
+                    drw["Name"] = name[i];
+                    dtbl.Rows.Add(drw);
                 }
-                drw = dtbl.NewRow();
-                drw["DeCode"] = frmPanData.DeCodeArr[i];
-                drw["Pan"] = frmPanData.Pan[i];
-                drw["DName"] = frmPanData.DNameArr[i];
-                drw["Status"] = status[i];
-                drw["Name"] = name[i];
-                dtbl.Rows.Add(drw);
 
-                // Rebinding on every pass lets the grids show progress as rows are added.
-                dgvPanData.DataSource = dtbl;
-                dgvTotallyUnavailablePan.DataSource = dtblInvalid;
+                // Rebinding on every pass lets the grids show progress as rows are added. Each pass
+                // binds a copy: a grid bound to a table while it was empty can miss the row added last.
+                dgvPanData.DataSource = dtbl.Copy();
+                dgvTotallyUnavailablePan.DataSource = dtblInvalid.Copy();
                 if (i != 0)
                 {
                     if (rdoValidOrInvalid.Checked)

@@ -128,8 +128,12 @@ namespace Tests
                 if (shown == data && challans.Rows.Count > 0)
                 {
                     Ui.Call(data, "dgvDataCount_CellDoubleClick", challans, new DataGridViewCellEventArgs(0, 0));
+                    Ui.Call(data, "dgvDataFromCount_CellDoubleClick", challans, new DataGridViewCellEventArgs(0, 0));
                 }
-                shown.Close();
+                else
+                {
+                    shown.Close();
+                }
             };
             data.ShowDialog();
             return data;

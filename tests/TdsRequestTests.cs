@@ -37,9 +37,14 @@ namespace Tests
                 DataGridView challans = Ui.Get<DataGridView>(shown, "dgvDataCount");
                 if (challans.Rows.Count > 0)
                 {
+                    // A challan, then one of its deductees, as the user picks them.
                     Ui.Call(shown, "dgvDataCount_CellDoubleClick", challans, new DataGridViewCellEventArgs(0, 0));
+                    Ui.Call(shown, "dgvDataFromCount_CellDoubleClick", challans, new DataGridViewCellEventArgs(0, 0));
                 }
-                shown.Close();
+                else
+                {
+                    shown.Close();
+                }
             };
             Ui.Get<Button>(main, "btnSubmit").PerformClick();
         }
@@ -113,6 +118,7 @@ namespace Tests
                 Choose(main, "cmbFormType", "24Q");
                 Submit(main);
                 Assert.Equal("2020 4 24", frmTDSMain.financialYear + " " + frmTDSMain.quater + " " + frmTDSMain.formType);
+                Assert.True(main.Enabled);
                 Assert.NotNull(Browser(main).Document.GetElementById("normalkyc"));
                 Assert.Equal("110000000000001", Text(main, "txtTokenNumber"));
                 Assert.Equal("0510308", Text(main, "txtBSRCode"));

@@ -21,6 +21,7 @@ namespace Tests
         static Thread thread;
         static Control host;
         static readonly HashSet<Form> known = new HashSet<Form>();
+        static readonly HashSet<Form> all = new HashSet<Form>();
         public static readonly List<string> Seen = new List<string>();
         public static Action<Form> OnForm;
         static Exception failure;
@@ -70,6 +71,14 @@ namespace Tests
                     {
                         error = ex;
                     }
+                    // Forms left undisposed crash Mono's finalizer at exit; a test's forms go with it.
+                    Watch();
+                    foreach (Form form in all.Concat(Application.OpenForms.Cast<Form>()).ToList())
+                    {
+                        form.Dispose();
+                    }
+                    all.Clear();
+                    known.Clear();
                     done.Set();
                 }));
                 while (!done.WaitOne(100) && (started || thread.IsAlive))
@@ -86,6 +95,7 @@ namespace Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
+                all.Add(form);
                 if (!form.Visible || known.Contains(form))
                 {
                     continue;

@@ -170,8 +170,9 @@ namespace TDS
             if (e.RowIndex != -1)
             {
                 DataGridViewRow row = (DataGridViewRow)dgvDataFromCount.Rows[e.RowIndex];
-                // The form only hides, so the static values picked here stay available.
-                Hide();
+                // Closing ends the dialog; the values picked here stay available to the caller.
+                // (Under Mono, hiding a modal dialog leaves its owner disabled.)
+                Close();
             }
 
         }

@@ -29,3 +29,7 @@ fi
 trap 'kill $pids 2>/dev/null' EXIT
 cd run
 mono ../bin/$exe.exe
+# File > Restart starts the program anew: keep the portal and display until it ends too.
+while pgrep -f "bin/$exe.exe" > /dev/null; do
+    sleep 1
+done

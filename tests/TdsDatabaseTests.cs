@@ -195,6 +195,7 @@ namespace Tests
                 {
                     if (form == main) return;
                     opened += form.Name + ";";
+                    if (form is About) Assert.Matches("^Version [0-9.]+$", Ui.Get<Label>(form, "lblVersion").Text);
                     if (!(form is frmTDSMain)) form.Close();
                 };
                 int windows = Application.OpenForms.OfType<frmTDSMain>().Count();
@@ -205,6 +206,7 @@ namespace Tests
                 Ui.Get<ToolStripMenuItem>(main, "zoomToolStripMenuItem").PerformClick();
                 Assert.False(Ui.Get<GroupBox>(main, "gbLogin").Visible);
                 Assert.Equal(DockStyle.Fill, Ui.Get<Control>(main, "wbTDS").Dock);
+                Assert.True(Ui.Get<Control>(main, "wbTDS").Width > 600);
                 Ui.Get<ToolStripMenuItem>(main, "normalToolStripMenuItem").PerformClick();
                 Assert.True(Ui.Get<GroupBox>(main, "gbLogin").Visible);
                 Assert.Equal(DockStyle.Left, Ui.Get<Control>(main, "wbTDS").Dock);

@@ -9,7 +9,7 @@ namespace TDS
         {
             InitializeComponent();
             lblProductName.Text = Application.ProductName;
-            lblVersion.Text = "Version " + Application.ProductVersion;
+            lblVersion.Text = "Version " + System.Reflection.Assembly.GetEntryAssembly().GetName().Version;
         }
 
         private void btnOK_Click(object sender, EventArgs e)

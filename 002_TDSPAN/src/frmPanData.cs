@@ -72,5 +72,10 @@ namespace TDSPAN
                 MessageBox.Show("Can't show PAN data.", "Error");
             }
         }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
     }
 }

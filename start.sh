@@ -1,8 +1,8 @@
 #!/bin/bash
 # Starts TDS (./start.sh tds) or TDSPAN (./start.sh tdspan) here: builds, makes the sample
 # database run/sample.db from db/schema.sql and stubs/sample.sql, starts the portal stand-in on
-# 127.0.0.1:8085, points PortalUrl at it, and runs the program under Mono (on Xvfb when there
-# is no display). The settings files are kept in run/.
+# 127.0.0.1:8085, points PortalUrl and OnlineCheckUrl at it, and runs the program under Mono (on
+# Xvfb when there is no display). The settings files are kept in run/.
 set -e
 cd "$(dirname "$0")"
 case "$1" in
@@ -18,6 +18,7 @@ if [ ! -f run/sample.db ]; then
 fi
 portal="http://127.0.0.1:8085"
 sed -i "s#key=\"PortalUrl\" value=\"[^\"]*\"#key=\"PortalUrl\" value=\"$portal\"#" bin/$exe.exe.config
+sed -i "s#key=\"OnlineCheckUrl\" value=\"[^\"]*\"#key=\"OnlineCheckUrl\" value=\"$portal/generate_204\"#" bin/$exe.exe.config
 mono stubs/Portal/bin/Debug/net48/Portal.exe "$portal/" stubs/Portal > run/portal.log 2>&1 &
 pids=$!
 if [ -z "$DISPLAY" ]; then

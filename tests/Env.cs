@@ -8,7 +8,7 @@ namespace Tests
 {
     /// <summary>
     /// The sample database, the working folder and the portal stand-in, as the start command sets
-    /// them up, and TDS.Program's settings pointed at them.
+    /// them up, and TDS.Program's settings (PortalUrl, OnlineCheckUrl) pointed at them.
     /// </summary>
     static class Env
     {
@@ -68,15 +68,22 @@ namespace Tests
         {
             if (portal == null)
             {
-                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                PortalUrl = "http://127.0.0.1:" + port;
+                PortalUrl = "http://127.0.0.1:" + FreePort();
                 portal = new Portal.PortalServer(PortalUrl + "/", Path.Combine(Root, "stubs", "Portal"));
                 portal.Start();
             }
             Ui.Set(Program, "PortalUrl", PortalUrl);
+            Ui.Set(Program, "OnlineCheckUrl", PortalUrl + "/generate_204");
+        }
+
+        /// <summary>A loopback port that nothing listens on.</summary>
+        public static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
     }
 }

@@ -255,7 +255,19 @@ namespace Tests
         }
 
         [Fact]
-        public void MenusOpenNewWindowAboutAndExitAndStatusShowsOffline()
+        public void StatusFollowsTheOnlineCheckAndReloadsTheLoginPage()
+        {
+            Ui.Run(() =>
+            {
+                Env.Setup();
+                frmTDSPan pan = OpenPan();
+                StatusFollowsTheOnlineCheck(pan);
+                pan.Close();
+            });
+        }
+
+        [Fact]
+        public void MenusOpenNewWindowAboutAndExit()
         {
             Ui.Run(() =>
             {
@@ -272,8 +284,6 @@ namespace Tests
                 Ui.Wait(() => opened != "");
                 Ui.Get<ToolStripMenuItem>(pan, "aboutToolStripMenuItem").PerformClick();
                 Assert.Equal("frmTDSPan;About;", opened);
-                ToolStripStatusLabel status = Ui.Get<ToolStripStatusLabel>(pan, "lblOnlineStatus");
-                Assert.True(Ui.Wait(() => status.Text == "Application Offline."));
                 Ui.Get<ToolStripMenuItem>(pan, "exitToolStripMenuItem").PerformClick();
                 Assert.Empty(Application.OpenForms.OfType<frmTDSPan>());
             });

@@ -130,16 +130,34 @@ namespace Tests
             });
         }
 
+        /// <summary>
+        /// The stand-in answering gives Online; an address nothing listens on gives Offline; the
+        /// stand-in again gives Online and reloads the login page.
+        /// </summary>
+        public static void StatusFollowsTheOnlineCheck(Form main)
+        {
+            ToolStripStatusLabel status = Ui.Get<ToolStripStatusLabel>(main, "lblOnlineStatus");
+            Assert.True(Ui.Wait(() => status.Text == "Application Online."));
+            Assert.Equal(Color.Green, status.ForeColor);
+            LogIn(main, "Alpha Traders");
+            Ui.Set(Env.Program, "OnlineCheckUrl", "http://127.0.0.1:" + Env.FreePort() + "/generate_204");
+            Assert.True(Ui.Wait(() => status.Text == "Application Offline."));
+            Assert.Equal(Color.Red, status.ForeColor);
+            Assert.Equal(Env.PortalUrl + "/app/", Browser(main).Url.ToString());
+            Ui.Set(Env.Program, "OnlineCheckUrl", Env.PortalUrl + "/generate_204");
+            Assert.True(Ui.Wait(() => status.Text == "Application Online."));
+            Assert.Equal(Color.Green, status.ForeColor);
+            Assert.Equal(Env.PortalUrl + "/app/login.xhtml", Browser(main).Url.ToString());
+        }
+
         [Fact]
-        public void StatusBarShowsOfflineWithoutInternet()
+        public void StatusFollowsTheOnlineCheckAndReloadsTheLoginPage()
         {
             Ui.Run(() =>
             {
                 Env.Setup();
                 frmTDSMain main = OpenMain();
-                ToolStripStatusLabel status = Ui.Get<ToolStripStatusLabel>(main, "lblOnlineStatus");
-                Assert.True(Ui.Wait(() => status.Text == "Application Offline."));
-                Assert.Equal(Color.Red, status.ForeColor);
+                StatusFollowsTheOnlineCheck(main);
                 main.Close();
             });
         }

@@ -16,7 +16,7 @@ namespace TDS.Modules
                 {
                     // Reachable means the request opened without throwing. Any exception,
                     // including a timeout, returns false.
-                    using (client.OpenRead("http://google.com/generate_204"))
+                    using (client.OpenRead(Program.OnlineCheckUrl))
                         return true;
                 }
             }

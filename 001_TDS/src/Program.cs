@@ -10,6 +10,8 @@ namespace TDS
         public static string Password = null;
         // The portal's address, without a trailing slash; each program's App.config sets it.
         public static string PortalUrl = System.Configuration.ConfigurationManager.AppSettings["PortalUrl"];
+        // The address the online check asks; each program's App.config sets it.
+        public static string OnlineCheckUrl = System.Configuration.ConfigurationManager.AppSettings["OnlineCheckUrl"];
         [STAThread]
         static void Main()
         {

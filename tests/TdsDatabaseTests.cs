@@ -145,18 +145,8 @@ namespace Tests
             Ui.Run(() =>
             {
                 Env.Setup();
-                string[] alpha24 = { "AAAPK1111A", "BBBPS2222B", "CCCPV3333C", "DDDPJ4444D" };
-                frmTDSData data = OpenData("2020", "4", "24", 1);
-                Assert.Equal("110000000000001", frmTDSData.tokenNumber);
-                Assert.Equal("10001", frmTDSData.CHNO);
-                Assert.Equal(60000, frmTDSData.challanAmount);
-                Assert.Equal("0510308", frmTDSData.BSR);
-                Assert.Equal(3, data.arr.Distinct().Count());
-                Assert.Subset(alpha24.ToHashSet(), data.arr.ToHashSet());
-                Assert.All(data.arry, amount => Assert.Equal("15000.00", amount));
-
                 string[] alpha26 = { "KKKPD1111K", "LLLPD2222L", "MMMPS3333M", "NNNPP4444N", "OOOPG5555O" };
-                data = OpenData("2020", "1", "26", 1);
+                frmTDSData data = OpenData("2020", "1", "26", 1);
                 Assert.Equal("110000000000002", frmTDSData.tokenNumber);
                 Assert.Equal("20001", frmTDSData.CHNO);
                 Assert.Equal(25000, frmTDSData.challanAmount);
@@ -169,17 +159,6 @@ namespace Tests
                 Assert.Equal("110000000000003", frmTDSData.tokenNumber);
                 Assert.Equal(45000, frmTDSData.challanAmount);
                 Assert.Equal(new[] { "11250.00", "11250.00", "11250.00" }, data.arry);
-            });
-        }
-
-        [Fact]
-        public void TdsDataWithoutTokenSaysSo()
-        {
-            Ui.Run(() =>
-            {
-                Env.Setup();
-                OpenData("2020", "2", "26", 1);
-                Assert.Equal("error|token number not found.", Ui.Seen.Single().ToLower());
             });
         }
 

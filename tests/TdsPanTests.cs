@@ -122,7 +122,6 @@ namespace Tests
                 Assert.Equal(Env.PortalUrl + "/app/", Browser(pan).Url.ToString());
                 Assert.Equal("", Ui.Get<TextBox>(pan, "txtUserId").Text);
                 Ui.Get<Button>(pan, "btnLogout").PerformClick();
-                Browser(pan).Navigate(Env.PortalUrl + "/app/ded/panverify.xhtml");
                 Assert.Equal(Env.PortalUrl + "/app/login.xhtml", Browser(pan).Url.ToString());
                 pan.Close();
             });

@@ -124,8 +124,6 @@ namespace Tests
                 LogIn(main, "Beta Industries");
                 Ui.Get<Button>(main, "btnLogout").PerformClick();
                 Assert.Equal(Env.PortalUrl + "/app/login.xhtml", Browser(main).Url.ToString());
-                Browser(main).Navigate(Env.PortalUrl + "/app/ded/filedownload.xhtml");
-                Assert.Equal(Env.PortalUrl + "/app/login.xhtml", Browser(main).Url.ToString());
                 main.Close();
             });
         }

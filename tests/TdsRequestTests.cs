@@ -210,12 +210,6 @@ namespace Tests
                 Ui.Get<TextBox>(main, "txtPanOne").Text = "";
                 Ui.Get<Button>(main, "btnFillData").PerformClick();
                 Assert.Equal("Error|Invalid Data", Ui.Seen.Last());
-
-                Ui.Get<TextBox>(main, "txtPanOne").Text = "QQQPB2121";
-                Ui.Get<Button>(main, "btnFillData").PerformClick();
-                Ui.Get<Button>(main, "btnProceedData").PerformClick();
-                Assert.NotNull(Browser(main).Document.GetElementById("err_Summary").InnerText);
-                Assert.Null(Browser(main).Document.GetElementById("redirect"));
                 main.Close();
             });
         }

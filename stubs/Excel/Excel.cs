@@ -9,8 +9,6 @@ namespace Microsoft.Office.Interop.Excel
 {
     public enum XlSaveAsAccessMode
     {
-        xlNoChange = 1,
-        xlShared = 2,
         xlExclusive = 3
     }
 
@@ -114,7 +112,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public object this[int row, int column]
         {
-            get { return sheet.Cell(row, column).Value; }
             set { sheet.Cell(row, column).SetValue(value); }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -115,20 +116,37 @@ namespace Tests
             });
         }
 
-        static frmTDSData OpenData(string year, string quarter, string form, int drCode)
+        /// <summary>TDS Data for the statement; the challans in picks (else the first) are double-clicked.</summary>
+        static frmTDSData OpenData(string year, string quarter, string form, int drCode, params int[] picks)
         {
             frmTDSMain.financialYear = year;
             frmTDSMain.quater = quarter;
             frmTDSMain.formType = form;
             frmTDSMain.userIdSend = drCode;
             frmTDSData data = new frmTDSData();
+            Exception failure = null;
             Ui.OnForm = shown =>
             {
                 DataGridView challans = Ui.Get<DataGridView>(data, "dgvDataCount");
                 if (shown == data && challans.Rows.Count > 0)
                 {
-                    Ui.Call(data, "dgvDataCount_CellDoubleClick", challans, new DataGridViewCellEventArgs(0, 0));
-                    Ui.Call(data, "dgvDataFromCount_CellDoubleClick", challans, new DataGridViewCellEventArgs(0, 0));
+                    // Picked after the watcher's tick has returned, so that it can close a message box.
+                    data.BeginInvoke(new Action(() =>
+                    {
+                        try
+                        {
+                            foreach (int pick in picks.DefaultIfEmpty(0))
+                            {
+                                Ui.Call(data, "dgvDataCount_CellDoubleClick", challans, new DataGridViewCellEventArgs(0, pick));
+                            }
+                            Ui.Call(data, "dgvDataFromCount_CellDoubleClick", challans, new DataGridViewCellEventArgs(0, 0));
+                        }
+                        catch (Exception ex)
+                        {
+                            failure = ex;
+                            data.Close();
+                        }
+                    }));
                 }
                 else
                 {
@@ -136,7 +154,18 @@ namespace Tests
                 }
             };
             data.ShowDialog();
+            if (failure != null)
+            {
+                throw failure;
+            }
             return data;
+        }
+
+        /// <summary>The PANs of the deductees that TDS Data's grid shows.</summary>
+        static string[] Shown(frmTDSData data)
+        {
+            DataTable shown = (DataTable)Ui.Get<DataGridView>(data, "dgvDataFromCount").DataSource;
+            return shown.Rows.Cast<DataRow>().Select(row => row["Pan"].ToString()).ToArray();
         }
 
         [Fact]
@@ -144,7 +173,7 @@ namespace Tests
         {
             Ui.Run(() =>
             {
-                Env.Setup();
+                string db = Env.Setup();
                 string[] alpha26 = { "KKKPD1111K", "LLLPD2222L", "MMMPS3333M", "NNNPP4444N", "OOOPG5555O" };
                 frmTDSData data = OpenData("2020", "1", "26", 1);
                 Assert.Equal("110000000000002", frmTDSData.tokenNumber);
@@ -153,12 +182,22 @@ namespace Tests
                 Assert.Equal("0004329", frmTDSData.BSR);
                 Assert.Subset(alpha26.ToHashSet(), data.arr.ToHashSet());
                 Assert.All(data.arry, amount => Assert.Equal("5000", amount));
+                // The grid shows the three deductees that were picked, not another random three.
+                Assert.Equal(data.arr, Shown(data));
 
                 // The same query for the other deductor: the values bind by position.
                 data = OpenData("2021", "4", "24", 2);
                 Assert.Equal("110000000000003", frmTDSData.tokenNumber);
                 Assert.Equal(45000, frmTDSData.challanAmount);
                 Assert.Equal(new[] { "11250.00", "11250.00", "11250.00" }, data.arry);
+                Assert.Equal(data.arr, Shown(data));
+
+                // A challan without its total is refused, and the next challan still loads.
+                Env.Sql(db, "update Deductee_Trans set ChTotal = NULL where ChNo = '20001';");
+                data = OpenData("2020", "1", "26", 1, 0, 1);
+                Assert.Equal("Error|Invalid challan data.", Ui.Seen.Last());
+                Assert.Equal("20002 8000", frmTDSData.CHNO + " " + frmTDSData.challanAmount);
+                Assert.Equal(new[] { "KKKPD1111K", "PPPPJ6666P" }, frmTDSData.newarrpan);
             });
         }
 

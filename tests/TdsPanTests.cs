@@ -121,8 +121,13 @@ namespace Tests
                 LogIn(pan, "Alpha Traders");
                 Assert.Equal(Env.PortalUrl + "/app/", Browser(pan).Url.ToString());
                 Assert.Equal("", Ui.Get<TextBox>(pan, "txtUserId").Text);
+                // A deductor picked away from the login page is refused, and a later pick still works.
+                Type(pan, "txtSelectUser", "Beta Industries");
+                Assert.Equal("Info|Invalid webpage.", Ui.Seen.Last());
                 Ui.Get<Button>(pan, "btnLogout").PerformClick();
                 Assert.Equal(Env.PortalUrl + "/app/login.xhtml", Browser(pan).Url.ToString());
+                Type(pan, "txtSelectUser", "Alpha Traders");
+                Assert.Equal("ALPHA01", Value(pan, "userId"));
                 pan.Close();
             });
         }
@@ -175,6 +180,8 @@ namespace Tests
             {
                 Env.Setup();
                 frmTDSPan pan = OpenPan();
+                Ui.Get<Button>(pan, "btnPanDataNext").PerformClick();
+                Assert.Equal("Info|Invalid selection.", Ui.Seen.Last());
                 PanData(pan, "Alpha Traders", "2020", "1", "Select");
                 Assert.Equal("Info|Invalid selection.", Ui.Seen.Last());
                 Choose(pan, "cmbPanDataFormType", "27EQ");
@@ -193,8 +200,20 @@ namespace Tests
                 Env.Setup();
                 frmTDSPan pan = OpenPan();
                 PanData(pan, "Alpha Traders", "2020", "1", "26Q");
-                Ui.Get<Button>(pan, "btnPanVerification").PerformClick();
+                // A second click while the run waits for a page starts no second run.
+                Button verify = Ui.Get<Button>(pan, "btnPanVerification");
+                object browser = Browser(pan);
+                WebBrowserDocumentCompletedEventHandler again = null;
+                again = (sender, e) =>
+                {
+                    browser.GetType().GetEvent("DocumentCompleted").RemoveEventHandler(browser, again);
+                    verify.PerformClick();
+                };
+                browser.GetType().GetEvent("DocumentCompleted").AddEventHandler(browser, again);
+                verify.PerformClick();
                 Assert.Equal("Success|Pan Varification Completed.", Ui.Seen.Last());
+                Assert.Single(Ui.Seen, seen => seen.StartsWith("Success|"));
+                Assert.True(verify.Enabled);
                 string[] pans = File.ReadAllLines(Path.Combine(Env.Root, "stubs", "Portal", "pans.txt"));
                 string[] valid = Grid(pan, "dgvPanData");
                 Assert.Equal(new[] { "KKKPD1111K", "LLLPD2222L", "NNNPP4444N", "OOOPG5555O" }, valid.Select(row => row.Split(' ')[1]));

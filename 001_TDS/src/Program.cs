@@ -58,10 +58,13 @@ namespace TDS
             }
             try
             {
-                // Any exception escaping the main window ends the program silently.
+                // An exception escaping the main window ends the program with its message shown.
                 Application.Run(new frmTDSMain());
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error");
+            }
         }
     }
 }

@@ -106,8 +106,8 @@ namespace TDS
                     // The double-click handler reads the grid cells by the names ChNo and
                     // TotDeposit, so these column names must stay as they are in the SQL.
                     dgvDataCount.DataSource = data;
-                    con.Close();
                 }
+                con.Close();
             }
 
             if (frmTDSMain.formType != "24")
@@ -158,9 +158,8 @@ namespace TDS
 
                     // Query for the Quarter ID
                     OleDbCommand cmd = new OleDbCommand("select ID from Quater where quater='" + frmTDSMain.quater + "'", con);
-
-                    con.Close();
                 }
+                con.Close();
             }
         }
 
@@ -179,126 +178,134 @@ namespace TDS
 
         private void dgvDataCount_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex != -1)
+            try
             {
-                if (frmTDSMain.formType != "24")
+                if (e.RowIndex != -1)
                 {
-                    con.Open();
-                    DataGridViewRow row = (DataGridViewRow)dgvDataCount.Rows[e.RowIndex];
-                    chNo = row.Cells["ChNo"].Value.ToString();
-
-                    cmd = new OleDbCommand();          //Instantiate the command object
-                    cmd.Connection = con;            //Set the open connection for the Command object
-
-                    // TOP 3 caps the rows at three, which keeps the index i within arr and arry.
-                    // rnd(SrNo) gives every row its own random key, so each double-click can pick
-                    // a different three.
-                    cmd.CommandText = @"select TOP 3 * from Deductee_Trans where Prev_year = ? and FMNo = ?"
-                                            + "  and FQuarter = ? and DrCode = ?"
-                                            + @" and ChNo = ? ORDER BY rnd(SrNo)";
-                    cmd.Parameters.AddWithValue("@Prev_Year", frmTDSMain.financialYear);
-                    cmd.Parameters.AddWithValue("@FMNo", frmTDSMain.formType);
-                    cmd.Parameters.AddWithValue("@FQuarter", frmTDSMain.quater);
-                    cmd.Parameters.AddWithValue("@DrCode", frmTDSMain.userIdSend);
-                    cmd.Parameters.AddWithValue("@ChNo", chNo);
-
-                    OleDbDataReader dr = cmd.ExecuteReader();
-
-                    // The lists are static and keep the previous challan's rows. Clearing them
-                    // leaves only the rows of the challan just chosen.
-                    if (counter > 0)
+                    if (frmTDSMain.formType != "24")
                     {
-                        newarrpan.Clear();
-                        newarramt.Clear();
+                        con.Open();
+                        DataGridViewRow row = (DataGridViewRow)dgvDataCount.Rows[e.RowIndex];
+                        chNo = row.Cells["ChNo"].Value.ToString();
+
+                        cmd = new OleDbCommand();          //Instantiate the command object
+                        cmd.Connection = con;            //Set the open connection for the Command object
+
+                        // TOP 3 caps the rows at three, which keeps the index i within arr and arry.
+                        // rnd(SrNo) gives every row its own random key, so each double-click can pick
+                        // a different three.
+                        cmd.CommandText = @"select TOP 3 * from Deductee_Trans where Prev_year = ? and FMNo = ?"
+                                                + "  and FQuarter = ? and DrCode = ?"
+                                                + @" and ChNo = ? ORDER BY rnd(SrNo)";
+                        cmd.Parameters.AddWithValue("@Prev_Year", frmTDSMain.financialYear);
+                        cmd.Parameters.AddWithValue("@FMNo", frmTDSMain.formType);
+                        cmd.Parameters.AddWithValue("@FQuarter", frmTDSMain.quater);
+                        cmd.Parameters.AddWithValue("@DrCode", frmTDSMain.userIdSend);
+                        cmd.Parameters.AddWithValue("@ChNo", chNo);
+
+                        // The random pick runs once: the grid shows the rows read below.
+                        sda2 = new OleDbDataAdapter(cmd);
+                        dt = new DataTable();
+                        dt.Clear();
+                        sda2.Fill(dt);
+                        DataTableReader dr = dt.CreateDataReader();
+
+                        // The lists are static and keep the previous challan's rows. Clearing them
+                        // leaves only the rows of the challan just chosen.
+                        if (counter > 0)
+                        {
+                            newarrpan.Clear();
+                            newarramt.Clear();
+                        }
+
+                        int i = 0;
+                        while (dr.Read())
+                        {
+                            // These are overwritten on every row, so the last row read wins. If the
+                            // challan returns no rows, they keep the values from the previous choice.
+                            BSR = dr["BBC"].ToString();
+                            DOTP = dr["DtTaxPaid"].ToString();
+                            CHNO = dr["ChNo"].ToString();
+                            // Convert.ToInt32 accepts only whole-number text. A value like "1500.50",
+                            // or an empty one, throws FormatException into the catch below.
+                            challanAmount = Convert.ToInt32(dr["ChTotal"].ToString());
+                            arr[i] = dr["Pan"].ToString();
+                            arry[i] = dr["AmtDed"].ToString();
+
+                            newarrpan.Add(dr["Pan"].ToString());   // store pan in list
+                            newarramt.Add(dr["AmtDed"].ToString());   // store amount in list
+
+                            i++;
+                        }
+
+                        dr.Dispose();
+                        dr.Close();
+
+                        dgvDataCount.Refresh();
+                        dgvDataFromCount.DataSource = dt;
                     }
 
-                    int i = 0;
-                    while (dr.Read())
+                    if (frmTDSMain.formType == "24")
                     {
-                        // These are overwritten on every row, so the last row read wins. If the
-                        // challan returns no rows, they keep the values from the previous choice.
-                        BSR = dr["BBC"].ToString();
-                        DOTP = dr["DtTaxPaid"].ToString();
-                        CHNO = dr["ChNo"].ToString();
-                        // Convert.ToInt32 accepts only whole-number text. A value like "1500.50",
-                        // or an empty one, throws FormatException.
-                        challanAmount = Convert.ToInt32(dr["ChTotal"].ToString());
-                        arr[i] = dr["Pan"].ToString();
-                        arry[i] = dr["AmtDed"].ToString();
+                        con.Open();
+                        DataGridViewRow row = (DataGridViewRow)dgvDataCount.Rows[e.RowIndex];
 
-                        newarrpan.Add(dr["Pan"].ToString());   // store pan in list
-                        newarramt.Add(dr["AmtDed"].ToString());   // store amount in list
+                        chNo = row.Cells["ChNo"].Value.ToString();
+                        // TotDeposit must hold whole-number text, for example "25000".
+                        challanAmount = Convert.ToInt32(row.Cells["TotDeposit"].Value.ToString());
+                        CHNO = chNo;
 
-                        i++;
+                        cmd = new OleDbCommand();          //Instantiate the command object
+                        cmd.Connection = con;            //Set the open connection for the Command object
+
+                        // Same pick as the other branch, but this table has no FMNo filter. The
+                        // parameters below therefore leave FMNo out so they still line up with the
+                        // four placeholders.
+                        cmd.CommandText = @"select TOP 3 * from 24_Deductee_Trans where Prev_year = ?"
+                                                 + " and FQuarter = ? and DrCode = ? and ChNo = ? ORDER BY rnd(SrNo)";
+                        cmd.Parameters.AddWithValue("@Prev_Year", frmTDSMain.financialYear);
+                        cmd.Parameters.AddWithValue("@FQuarter", frmTDSMain.quater);
+                        cmd.Parameters.AddWithValue("@DrCode", frmTDSMain.userIdSend);
+                        cmd.Parameters.AddWithValue("@ChNo", chNo);
+
+                        // The random pick runs once: the grid shows the rows read below.
+                        sda2 = new OleDbDataAdapter(cmd);
+                        dt = new DataTable();
+                        dt.Clear();
+                        sda2.Fill(dt);
+                        DataTableReader dr = dt.CreateDataReader();
+                        if (counter > 0)
+                        {
+                            newarrpan.Clear();
+                            newarramt.Clear();
+                        }
+                        int i = 0;
+                        while (dr.Read())
+                        {
+                            BSR = dr["BSRCode"].ToString();
+                            DOTP = dr["DtDeposit"].ToString();
+                            arr[i] = dr["PAN"].ToString();
+                            // The display copy gets a fixed two-place suffix, for example "1500"
+                            // becomes "1500.00". The list keeps the bare value.
+                            arry[i] = dr["TotTaxDep"].ToString() + ".00";
+
+                            newarrpan.Add(dr["Pan"].ToString());   // store pan in list
+                            newarramt.Add(dr["TotTaxDep"].ToString());   // store amount in list
+                            i++;
+                        }
+
+                        dr.Dispose();
+                        dr.Close();
+
+                        dgvDataCount.Refresh();
+                        dgvDataFromCount.DataSource = dt;
                     }
-
-                    // The reader must be closed before the adapter runs cmd again on the same
-                    // connection.
-                    dr.Dispose();
-                    dr.Close();
-
-                    sda2 = new OleDbDataAdapter(cmd);
-                    dt = new DataTable();
-                    dt.Clear();
-                    sda2.Fill(dt);
-                    dgvDataCount.Refresh();
-                    dgvDataFromCount.DataSource = dt;
                 }
-
-                if (frmTDSMain.formType == "24")
-                {
-                    con.Open();
-                    DataGridViewRow row = (DataGridViewRow)dgvDataCount.Rows[e.RowIndex];
-
-                    chNo = row.Cells["ChNo"].Value.ToString();
-                    // TotDeposit must hold whole-number text, for example "25000".
-                    challanAmount = Convert.ToInt32(row.Cells["TotDeposit"].Value.ToString());
-                    CHNO = chNo;
-
-                    cmd = new OleDbCommand();          //Instantiate the command object
-                    cmd.Connection = con;            //Set the open connection for the Command object
-
-                    // Same pick as the other branch, but this table has no FMNo filter. The
-                    // parameters below therefore leave FMNo out so they still line up with the
-                    // four placeholders.
-                    cmd.CommandText = @"select TOP 3 * from 24_Deductee_Trans where Prev_year = ?"
-                                             + " and FQuarter = ? and DrCode = ? and ChNo = ? ORDER BY rnd(SrNo)";
-                    cmd.Parameters.AddWithValue("@Prev_Year", frmTDSMain.financialYear);
-                    cmd.Parameters.AddWithValue("@FQuarter", frmTDSMain.quater);
-                    cmd.Parameters.AddWithValue("@DrCode", frmTDSMain.userIdSend);
-                    cmd.Parameters.AddWithValue("@ChNo", chNo);
-
-                    OleDbDataReader dr = cmd.ExecuteReader();
-                    if (counter > 0)
-                    {
-                        newarrpan.Clear();
-                        newarramt.Clear();
-                    }
-                    int i = 0;
-                    while (dr.Read())
-                    {
-                        BSR = dr["BSRCode"].ToString();
-                        DOTP = dr["DtDeposit"].ToString();
-                        arr[i] = dr["PAN"].ToString();
-                        // The display copy gets a fixed two-place suffix, for example "1500"
-                        // becomes "1500.00". The list keeps the bare value.
-                        arry[i] = dr["TotTaxDep"].ToString() + ".00";
-
-                        newarrpan.Add(dr["Pan"].ToString());   // store pan in list
-                        newarramt.Add(dr["TotTaxDep"].ToString());   // store amount in list
-                        i++;
-                    }
-
-                    dr.Dispose();
-                    dr.Close();
-
-                    sda2 = new OleDbDataAdapter(cmd);
-                    dt = new DataTable();
-                    dt.Clear();
-                    sda2.Fill(dt);
-                    dgvDataCount.Refresh();
-                    dgvDataFromCount.DataSource = dt;
-                }
+            }
+            catch (Exception)
+            {
+                // A failed pick leaves the dialog open; the connection is closed below.
+                MessageBox.Show("Invalid challan data.", "Error");
             }
             // The counter also counts header clicks. Any value above zero makes the next pick
             // clear the lists.

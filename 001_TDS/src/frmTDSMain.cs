@@ -511,7 +511,7 @@ namespace TDS
                         financialYear = conv.ToString();
 
 
-                        wbTDS.Document.GetElementById("finyr").SetAttribute("value", finFyear.First().ToString());
+                        wbTDS.Document.GetElementById("finYr").SetAttribute("value", finFyear.First().ToString());
 
                         // QUATER
 
@@ -647,7 +647,7 @@ namespace TDS
                         wbTDS.Document.GetElementById("bulkGo").InvokeMember("Click");
 
                         // WAIT TILL PAGE NOT COMPLETELY LOADED
-                        while (wbTDS.ReadyState != WebBrowserReadyState.Interactive)
+                        while (wbTDS.ReadyState < WebBrowserReadyState.Interactive)
                         {
                             Application.DoEvents();
                         }
@@ -716,7 +716,7 @@ namespace TDS
 
                         wbTDS.Document.GetElementById("bulkGo").InvokeMember("Click");
                         // WAIT TILL PAGE NOT COMPLETELY LOADED
-                        while (wbTDS.ReadyState != WebBrowserReadyState.Interactive)
+                        while (wbTDS.ReadyState < WebBrowserReadyState.Interactive)
                         {
                             Application.DoEvents();
                         }

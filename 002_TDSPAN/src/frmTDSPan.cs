@@ -116,6 +116,8 @@ namespace TDSPAN
                 // are taken from the document as loaded at that point.
                 AutoClosingMessageBox.Show("Please wait...", "Auto Close", 3000);
                 cmbPanDataFormType.Items.Clear();
+                cmbPanDataFinancialYear.Items.Clear();
+                cmbPanDataQuater.Items.Clear();
                 foreach (HtmlElement dr in wbTDSPan.Document.GetElementsByTagName("select"))
                 {
                     if (dr.Id == "frmType1")
@@ -167,83 +169,94 @@ namespace TDSPAN
             dtblInvalid.Columns.Add("DName");
             dtblInvalid.Columns.Add("Status");
             dtblInvalid.Columns.Add("Name");
-            // i is a public static field shared by every frmTDSPan instance. frmPanData.Pan,
-            // DNameArr and DeCodeArr are indexed by it, so each must hold at least datatableCount
-            // entries.
-            for (i = 0; i < frmPanData.datatableCount; i++)
+            // The button stays disabled while the run waits for the portal, so a second click
+            // cannot start another run over this one's index and arrays.
+            btnPanVerification.Enabled = false;
+            try
             {
-                isInvalid = false;
-                if (i < frmPanData.datatableCount)
+                // i is a public static field shared by every frmTDSPan instance. frmPanData.Pan,
+                // DNameArr and DeCodeArr are indexed by it, so each must hold at least datatableCount
+                // entries.
+                for (i = 0; i < frmPanData.datatableCount; i++)
                 {
-                    wbTDSPan.Document.GetElementById("pannumber").InnerText = frmPanData.Pan[i];
-                    wbTDSPan.Document.GetElementById("frmType1").SetAttribute("value", formTypeSend);
-                    // DoEvents pumps the message queue until the page reports Complete, so other
-                    // handlers on this form, including button clicks, can run during the wait.
-                    while (wbTDSPan.ReadyState != WebBrowserReadyState.Complete)
-                        Application.DoEvents();
-                    wbTDSPan.Document.GetElementById("clickGo1").InvokeMember("Click");
-                    HtmlElementCollection hWL;
-                    // The spans are read straight after the Click, from whatever document the
-                    // browser holds at that moment.
-                    hWL = this.wbTDSPan.Document.GetElementsByTagName("span");
-                    foreach (HtmlElement hw in hWL)
+                    isInvalid = false;
+                    if (i < frmPanData.datatableCount)
                     {
-                        if (hw.InnerText == "Invalid PAN")
+                        wbTDSPan.Document.GetElementById("pannumber").InnerText = frmPanData.Pan[i];
+                        wbTDSPan.Document.GetElementById("frmType1").SetAttribute("value", formTypeSend);
+                        // DoEvents pumps the message queue until the page reports Complete, so other
+                        // handlers on this form, including button clicks, can run during the wait.
+                        while (wbTDSPan.ReadyState != WebBrowserReadyState.Complete)
+                            Application.DoEvents();
+                        wbTDSPan.Document.GetElementById("clickGo1").InvokeMember("Click");
+                        // The spans are read once the result page has loaded.
+                        while (wbTDSPan.ReadyState != WebBrowserReadyState.Complete)
+                            Application.DoEvents();
+                        HtmlElementCollection hWL;
+                        hWL = this.wbTDSPan.Document.GetElementsByTagName("span");
+                        foreach (HtmlElement hw in hWL)
                         {
-                            status[i] = "";
-                            name[i] = "";
-                            AutoClosingMessageBox.Show("Invalid PAN : Name " + frmPanData.DNameArr[i] + " PAN No. " + frmPanData.Pan[i], "Invalid PAN", 3000);
-                            DataRow drwInvalid = dtblInvalid.NewRow();
-                            drwInvalid["DeCode"] = frmPanData.DeCodeArr[i];
-                            drwInvalid["Pan"] = frmPanData.Pan[i];
-                            drwInvalid["DName"] = frmPanData.DNameArr[i];
-                            drwInvalid["Status"] = status[i];
-                            drwInvalid["Name"] = name[i];
-                            dtblInvalid.Rows.Add(drwInvalid);
-                            // When a span reads "Invalid PAN", the row goes to the invalid table
-                            // only; the next pass submits the following ID.
-                            isInvalid = true;
+                            if (hw.InnerText == "Invalid PAN")
+                            {
+                                status[i] = "";
+                                name[i] = "";
+                                AutoClosingMessageBox.Show("Invalid PAN : Name " + frmPanData.DNameArr[i] + " PAN No. " + frmPanData.Pan[i], "Invalid PAN", 3000);
+                                DataRow drwInvalid = dtblInvalid.NewRow();
+                                drwInvalid["DeCode"] = frmPanData.DeCodeArr[i];
+                                drwInvalid["Pan"] = frmPanData.Pan[i];
+                                drwInvalid["DName"] = frmPanData.DNameArr[i];
+                                drwInvalid["Status"] = status[i];
+                                drwInvalid["Name"] = name[i];
+                                dtblInvalid.Rows.Add(drwInvalid);
+                                // When a span reads "Invalid PAN", the row goes to the invalid table
+                                // only; the next pass submits the following ID.
+                                isInvalid = true;
+                            }
+
                         }
 
                     }
-
-                }
-                // An invalid PAN has no status and name on the page and no row in the valid table.
-                if (!isInvalid)
-                {
-                    AutoClosingMessageBox.Show("Please wait feaching data....", "Auto Close", 3000);
-                    // The result is read from elements with ids "status" and "name". If the portal
-                    // renames them, GetElementById returns null and this line throws.
-                    status[i] = wbTDSPan.Document.GetElementById("status").InnerText;
-                    name[i] = wbTDSPan.Document.GetElementById("name").InnerText;
-                    drw = dtbl.NewRow();
-                    drw["DeCode"] = frmPanData.DeCodeArr[i];
-                    drw["Pan"] = frmPanData.Pan[i];
-                    drw["DName"] = frmPanData.DNameArr[i];
-                    drw["Status"] = status[i];
-                    drw["Name"] = name[i];
-                    dtbl.Rows.Add(drw);
-                }
-
-                // Rebinding on every pass lets the grids show progress as rows are added. Each pass
-                // binds a copy: a grid bound to a table while it was empty can miss the row added last.
-                dgvPanData.DataSource = dtbl.Copy();
-                dgvTotallyUnavailablePan.DataSource = dtblInvalid.Copy();
-                if (i != 0)
-                {
-                    if (rdoValidOrInvalid.Checked)
+                    // An invalid PAN has no status and name on the page and no row in the valid table.
+                    if (!isInvalid)
                     {
-                        dgvPanData.Focus();
-                        dgvPanData.FirstDisplayedScrollingRowIndex = i;
-                    }
-                    if (rdoTotallyUnavailable.Checked)
-                    {
-                        dgvTotallyUnavailablePan.Focus();
-                        dgvTotallyUnavailablePan.FirstDisplayedScrollingRowIndex = i;
+                        AutoClosingMessageBox.Show("Please wait feaching data....", "Auto Close", 3000);
+                        // The result is read from elements with ids "status" and "name". If the portal
+                        // renames them, GetElementById returns null and this line throws.
+                        status[i] = wbTDSPan.Document.GetElementById("status").InnerText;
+                        name[i] = wbTDSPan.Document.GetElementById("name").InnerText;
+                        drw = dtbl.NewRow();
+                        drw["DeCode"] = frmPanData.DeCodeArr[i];
+                        drw["Pan"] = frmPanData.Pan[i];
+                        drw["DName"] = frmPanData.DNameArr[i];
+                        drw["Status"] = status[i];
+                        drw["Name"] = name[i];
+                        dtbl.Rows.Add(drw);
                     }
 
+                    // Rebinding on every pass lets the grids show progress as rows are added. Each pass
+                    // binds a copy: a grid bound to a table while it was empty can miss the row added last.
+                    dgvPanData.DataSource = dtbl.Copy();
+                    dgvTotallyUnavailablePan.DataSource = dtblInvalid.Copy();
+                    if (i != 0)
+                    {
+                        if (rdoValidOrInvalid.Checked)
+                        {
+                            dgvPanData.Focus();
+                            dgvPanData.FirstDisplayedScrollingRowIndex = dgvPanData.Rows.Count - 1;
+                        }
+                        if (rdoTotallyUnavailable.Checked)
+                        {
+                            dgvTotallyUnavailablePan.Focus();
+                            dgvTotallyUnavailablePan.FirstDisplayedScrollingRowIndex = dgvTotallyUnavailablePan.Rows.Count - 1;
+                        }
 
+
+                    }
                 }
+            }
+            finally
+            {
+                btnPanVerification.Enabled = true;
             }
             MessageBox.Show("Pan Varification Completed.", "Success");
 
@@ -302,8 +315,8 @@ namespace TDSPAN
                             }
                         }
                         string savePath1 = "";
-                        // hh is a 12-hour clock and the pattern has no AM/PM marker.
-                        savePath1 = savePath + "\\PanCardData_" + DateTime.Now.ToString("dd-MM-yyyy__hh-mm-ss") + ".xlsx";
+                        // HH is a 24-hour clock, so exports twelve hours apart get different names.
+                        savePath1 = savePath + "\\PanCardData_" + DateTime.Now.ToString("dd-MM-yyyy__HH-mm-ss") + ".xlsx";
                         try
                         {
                             oWB.SaveAs(savePath1, System.Reflection.Missing.Value, System.Reflection.Missing.Value,
@@ -355,7 +368,7 @@ namespace TDSPAN
                             }
                         }
                         string savePath1 = "";
-                        savePath1 = savePath + "\\TotallyInvalidPan" + DateTime.Now.ToString("dd-MM-yyyy__hh-mm-ss") + ".xlsx";
+                        savePath1 = savePath + "\\TotallyInvalidPan" + DateTime.Now.ToString("dd-MM-yyyy__HH-mm-ss") + ".xlsx";
                         try
                         {
                             oWB.SaveAs(savePath1, System.Reflection.Missing.Value, System.Reflection.Missing.Value,
@@ -376,6 +389,7 @@ namespace TDSPAN
             }
             catch (Exception)
             {
+                MessageBox.Show("Can't export data to Excel.", "Error");
             }
 
 
@@ -433,6 +447,12 @@ namespace TDSPAN
             {
 
                 MessageBox.Show("Invalid webpage.","Info");
+            }
+            finally
+            {
+                // Close on a closed connection does nothing; this one also runs when an exception
+                // skipped the others.
+                con.Close();
             }
 
         }
@@ -585,8 +605,9 @@ namespace TDSPAN
         {
             // Index 0 of the year and quarter boxes is the "---Select---" placeholder inserted in
             // btnGoLink_Click. The form-type box gets no placeholder, so its index 0 is the
-            // portal's first option, and that option is rejected too.
-            if (cmbPanDataFinancialYear.SelectedIndex != 0 && cmbPanDataQuater.SelectedIndex != 0 && cmbPanDataFormType.SelectedIndex != 0)
+            // portal's first option, and that option is rejected too, as is a box with nothing
+            // chosen (index -1) before Go Link filled it.
+            if (cmbPanDataFinancialYear.SelectedIndex > 0 && cmbPanDataQuater.SelectedIndex > 0 && cmbPanDataFormType.SelectedIndex > 0)
             {
                 financialYear = cmbPanDataFinancialYear.SelectedItem.ToString();
                 // Quarter items are strings from the database, so Convert.ToInt32 needs numeric

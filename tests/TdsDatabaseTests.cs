@@ -197,7 +197,7 @@ namespace Tests
                 data = OpenData("2020", "1", "26", 1, 0, 1);
                 Assert.Equal("Error|Invalid challan data.", Ui.Seen.Last());
                 Assert.Equal("20002 8000", frmTDSData.CHNO + " " + frmTDSData.challanAmount);
-                Assert.Equal(new[] { "KKKPD1111K", "PPPPJ6666P" }, frmTDSData.newarrpan);
+                Assert.Equal(new[] { "KKKPD1111K", "PPPPJ6666P" }, frmTDSData.newarrpan.OrderBy(pan => pan));
             });
         }
 

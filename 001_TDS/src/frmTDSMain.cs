@@ -192,7 +192,6 @@ namespace TDS
                 {
                     wbTDS.Document.GetElementById("clickLogin").InvokeMember("Click");
                     HtmlElement errorMessage = wbTDS.Document.GetElementById("err_Summary");
-                    object err = errorMessage.DomElement;
                     // err_Summary is read right after the click. Non-null text is taken as a
                     // portal error. A missing element makes errorMessage null and ends in the
                     // "Login Error" catch.
@@ -272,7 +271,7 @@ namespace TDS
             {
                 // CheckedChanged fires for the radio being unchecked as well as the one being
                 // checked. The data is cleared on both, but only the checked one navigates.
-                nullFucntion();
+                ClearData();
                 if (rdoConsole.Checked)
                 {
                     wbTDS.Navigate(Program.PortalUrl + "/app/ded/nsdlconsofile.xhtml");
@@ -302,14 +301,14 @@ namespace TDS
         /// Copies every option of a page select into the combo and takes over the page's selected
         /// option as the combo text.
         /// </summary>
-        private void FillComboBox(HtmlElement el, System.Windows.Forms.ComboBox cmbPanDataFormType)
+        private void FillComboBox(HtmlElement el, System.Windows.Forms.ComboBox cmb)
         {
             bool bSelected = false;
             string sDefaultSelectedText = "";
             // Options are appended in page order, so a combo index matches the option position on
             // the page. Index 0 is the page's first option, which the submit checks treat as no
             // selection. Callers must clear the combo first, because this only adds.
-            foreach (HtmlElement c in el.Children) cmbPanDataFormType.Items.Add(c.InnerText);
+            foreach (HtmlElement c in el.Children) cmb.Items.Add(c.InnerText);
             foreach (HtmlElement c in el.Children)
             {
                 // The attribute text must parse as a Boolean such as "True" or "False"; anything
@@ -322,14 +321,14 @@ namespace TDS
                     break;
                 }
             }
-            cmbPanDataFormType.Text = sDefaultSelectedText;
+            cmb.Text = sDefaultSelectedText;
         }
         #endregion
         private void rdoF16_CheckedChanged(object sender, EventArgs e)
         {
             try
             {
-                nullFucntion();
+                ClearData();
                 if (rdoF16.Checked)
                 {
                     wbTDS.Navigate(Program.PortalUrl + "/app/ded/download16.xhtml");
@@ -354,7 +353,7 @@ namespace TDS
         {
             try
             {
-                nullFucntion();
+                ClearData();
                 if (rdoF16A.Checked)
                 {
                     wbTDS.Navigate(Program.PortalUrl + "/app/ded/download16a.xhtml");
@@ -379,7 +378,7 @@ namespace TDS
         {
             try
             {
-                nullFucntion();
+                ClearData();
                 if (rdoCorrection.Checked)
                 {
                     wbTDS.Navigate(Program.PortalUrl + "/app/ded/crrctnwelcome.xhtml");
@@ -407,7 +406,7 @@ namespace TDS
         {
             try
             {
-                nullFucntion();
+                ClearData();
                 if (rdoJustification.Checked)
                 {
                     wbTDS.Navigate(Program.PortalUrl + "/app/ded/justrepdwnld.xhtml");
@@ -497,27 +496,22 @@ namespace TDS
                     // SUBMIT BUTTON FOR CONSOLE
                     if (cmbFinancialYear.SelectedIndex != 0 && cmbFormType.SelectedIndex != 0 && cmbQuarter.SelectedIndex != 0)
                     {
-                        TextBox txt_fin = new TextBox();
                         // FINANCIAL YEAR
                         string fin = cmbFinancialYear.SelectedItem.ToString();
                         string[] finFyear = fin.Split('-');
-                        txt_fin.Text = finFyear.First().ToString();
                         // Worked example: "2019-20" splits on '-'. "2019" goes to the portal field
                         // and financialYear becomes "2020". A non-numeric first part throws into
                         // the catch below.
-                        int fert = Convert.ToInt32(finFyear.First());
-                        fert++;
-                        string conv = fert.ToString();
-                        financialYear = conv.ToString();
+                        int endYear = Convert.ToInt32(finFyear.First());
+                        endYear++;
+                        financialYear = endYear.ToString();
 
 
-                        wbTDS.Document.GetElementById("finYr").SetAttribute("value", finFyear.First().ToString());
+                        wbTDS.Document.GetElementById("finYr").SetAttribute("value", finFyear.First());
 
                         // QUATER
 
-                        TextBox quarter = new TextBox();
-                        quarter.Text = cmbQuarter.SelectedItem.ToString();
-                        string quat = quarter.Text;
+                        string quat = cmbQuarter.SelectedItem.ToString();
                         string result1 = null;
                         char[] charArray1 = quat.ToCharArray();
                         foreach (char ch1 in charArray1)
@@ -535,9 +529,7 @@ namespace TDS
                         wbTDS.Document.GetElementById("qrtr").SetAttribute("value", quartwebsite.ToString());
 
                         // FORM TYPE
-                        TextBox formtype = new TextBox();
-                        formtype.Text = cmbFormType.SelectedItem.ToString();
-                        string ftype = formtype.Text;
+                        string ftype = cmbFormType.SelectedItem.ToString();
                         string result2 = null;
                         char[] charArray2 = ftype.ToCharArray();
                         foreach (char ch1 in charArray2)
@@ -550,7 +542,7 @@ namespace TDS
                         // formType is the selected text with every 'Q' removed, e.g. "24Q" gives
                         // "24". The portal field gets the unstripped text.
                         formType = result2;
-                        wbTDS.Document.GetElementById("frmType").SetAttribute("value", formtype.Text);
+                        wbTDS.Document.GetElementById("frmType").SetAttribute("value", ftype);
 
                         wbTDS.Document.GetElementById("download_conso").InvokeMember("Click");
                     }
@@ -566,22 +558,17 @@ namespace TDS
                     // SUBMIT BUTTON FOR JUSTIFICATION REPORT
                     if (cmbFinancialYear.SelectedIndex != 0 && cmbFormType.SelectedIndex != 0 && cmbQuarter.SelectedIndex != 0)
                     {
-                        TextBox txt_fin = new TextBox();
                         // FINANCIAL YEAR
                         string fin = cmbFinancialYear.SelectedItem.ToString();
                         string[] finFyear = fin.Split('-');
-                        txt_fin.Text = finFyear.First().ToString();
-                        int fert = Convert.ToInt32(finFyear.First());
-                        fert++;
-                        string conv = fert.ToString();
-                        financialYear = conv.ToString();
-                        wbTDS.Document.GetElementById("finYr").SetAttribute("value", finFyear.First().ToString());
+                        int endYear = Convert.ToInt32(finFyear.First());
+                        endYear++;
+                        financialYear = endYear.ToString();
+                        wbTDS.Document.GetElementById("finYr").SetAttribute("value", finFyear.First());
 
                         // QUATER
 
-                        TextBox quarter = new TextBox();
-                        quarter.Text = cmbQuarter.SelectedItem.ToString();
-                        string quat = quarter.Text;
+                        string quat = cmbQuarter.SelectedItem.ToString();
                         string result1 = null;
                         char[] charArray1 = quat.ToCharArray();
                         foreach (char ch1 in charArray1)
@@ -596,9 +583,7 @@ namespace TDS
                         wbTDS.Document.GetElementById("qrtr").SetAttribute("value", quartwebsite.ToString());
 
                         // FORM TYPE
-                        TextBox formtype = new TextBox();
-                        formtype.Text = cmbFormType.SelectedItem.ToString();
-                        string ftype = formtype.Text;
+                        string ftype = cmbFormType.SelectedItem.ToString();
                         string result2 = null;
                         char[] charArray2 = ftype.ToCharArray();
                         foreach (char ch1 in charArray2)
@@ -609,7 +594,7 @@ namespace TDS
                             }
                         }
                         formType = result2;
-                        wbTDS.Document.GetElementById("frmType").SetAttribute("value", formtype.Text);
+                        wbTDS.Document.GetElementById("frmType").SetAttribute("value", ftype);
 
                         wbTDS.Document.GetElementById("download_justReport").InvokeMember("Click");
                     }
@@ -626,18 +611,15 @@ namespace TDS
                     {
 
                         //SUBMIT BUTTON FOR FORM 16
-                        TextBox txt_fin = new TextBox();
                         // FINANCIAL YEAR
                         string fin = cmbFinancialYear.SelectedItem.ToString();
                         string[] finFyear = fin.Split('-');
-                        txt_fin.Text = finFyear.First().ToString();
-                        int fert = Convert.ToInt32(finFyear.First());
-                        fert++;
-                        string conv = fert.ToString();
-                        financialYear = conv.ToString();
+                        int endYear = Convert.ToInt32(finFyear.First());
+                        endYear++;
+                        financialYear = endYear.ToString();
 
 
-                        wbTDS.Document.GetElementById("bulkfinYr").SetAttribute("value", finFyear.First().ToString());
+                        wbTDS.Document.GetElementById("bulkfinYr").SetAttribute("value", finFyear.First());
 
                         // QUATER
                         quater = "4";
@@ -669,21 +651,16 @@ namespace TDS
                     // SUBMIT BUTTON FOR FORM 16A
                     if (cmbFinancialYear.SelectedIndex != 0 && cmbFormType.SelectedIndex != 0 && cmbQuarter.SelectedIndex != 0)
                     {
-                        TextBox txt_fin = new TextBox();
                         // FINANCIAL YEAR
                         string fin = cmbFinancialYear.SelectedItem.ToString();
                         string[] finFyear = fin.Split('-');
-                        txt_fin.Text = finFyear.First().ToString();
-                        int fert = Convert.ToInt32(finFyear.First());
-                        fert++;
-                        string conv = fert.ToString();
-                        financialYear = conv.ToString();
+                        int endYear = Convert.ToInt32(finFyear.First());
+                        endYear++;
+                        financialYear = endYear.ToString();
 
-                        wbTDS.Document.GetElementById("bulkfinYr").SetAttribute("value", finFyear.First().ToString());
+                        wbTDS.Document.GetElementById("bulkfinYr").SetAttribute("value", finFyear.First());
                         // QUATER
-                        TextBox quarter = new TextBox();
-                        quarter.Text = cmbQuarter.SelectedItem.ToString();
-                        string quat = quarter.Text;
+                        string quat = cmbQuarter.SelectedItem.ToString();
                         string result1 = null;
                         char[] charArray1 = quat.ToCharArray();
                         foreach (char ch1 in charArray1)
@@ -698,9 +675,7 @@ namespace TDS
                         wbTDS.Document.GetElementById("bulkquarter").SetAttribute("value", quartwebsite.ToString());
 
                         // FORM TYPE
-                        TextBox formtype = new TextBox();
-                        formtype.Text = cmbFormType.SelectedItem.ToString();
-                        string ftype = formtype.Text;
+                        string ftype = cmbFormType.SelectedItem.ToString();
                         string result2 = null;
                         char[] charArray2 = ftype.ToCharArray();
                         foreach (char ch1 in charArray2)
@@ -712,7 +687,7 @@ namespace TDS
                         }
                         formType = result2;
 
-                        wbTDS.Document.GetElementById("bulkformType").SetAttribute("value", formtype.Text);
+                        wbTDS.Document.GetElementById("bulkformType").SetAttribute("value", ftype);
 
                         wbTDS.Document.GetElementById("bulkGo").InvokeMember("Click");
                         // WAIT TILL PAGE NOT COMPLETELY LOADED
@@ -736,20 +711,15 @@ namespace TDS
                     // SUMBIT BUTTON FOR CORRECTION REQUEST
                     if (cmbFinancialYear.SelectedIndex != 0 && cmbFormType.SelectedIndex != 0 && cmbQuarter.SelectedIndex != 0 && cmbCategory.SelectedIndex != 0)
                     {
-                        TextBox txt_fin = new TextBox();
                         // FINANCIAL YEAR
                         string fin = cmbFinancialYear.SelectedItem.ToString();
                         string[] finFyear = fin.Split('-');
-                        txt_fin.Text = finFyear.First().ToString();
-                        int fert = Convert.ToInt32(finFyear.First());
-                        fert++;
-                        string conv = fert.ToString();
-                        financialYear = conv.ToString();
-                        wbTDS.Document.GetElementById("finYr").SetAttribute("value", finFyear.First().ToString());
+                        int endYear = Convert.ToInt32(finFyear.First());
+                        endYear++;
+                        financialYear = endYear.ToString();
+                        wbTDS.Document.GetElementById("finYr").SetAttribute("value", finFyear.First());
                         // QUATER
-                        TextBox quarter = new TextBox();
-                        quarter.Text = cmbQuarter.SelectedItem.ToString();
-                        string quat = quarter.Text;
+                        string quat = cmbQuarter.SelectedItem.ToString();
                         string result1 = null;
                         char[] charArray1 = quat.ToCharArray();
                         foreach (char ch1 in charArray1)
@@ -763,9 +733,7 @@ namespace TDS
                         quater = result1;
                         wbTDS.Document.GetElementById("qrtr").SetAttribute("value", quartwebsite.ToString());
                         // FORM TYPE
-                        TextBox formtype = new TextBox();
-                        formtype.Text = cmbFormType.SelectedItem.ToString();
-                        string ftype = formtype.Text;
+                        string ftype = cmbFormType.SelectedItem.ToString();
                         string result2 = null;
                         char[] charArray2 = ftype.ToCharArray();
                         foreach (char ch1 in charArray2)
@@ -777,7 +745,7 @@ namespace TDS
                         }
                         formType = result2;
 
-                        wbTDS.Document.GetElementById("frmType").SetAttribute("value", formtype.Text);
+                        wbTDS.Document.GetElementById("frmType").SetAttribute("value", ftype);
 
                         // The portal receives the category's position in cmbCategory, not its
                         // text. The combo must therefore list the page's options in page order, as
@@ -871,7 +839,7 @@ namespace TDS
                 // After the KYC click, every request radio is unchecked. Each raises
                 // CheckedChanged, which clears data but navigates nowhere because none is checked.
                 wbTDS.Document.GetElementById("clickKYC").InvokeMember("Click");
-                nullFucntion();
+                ClearData();
                 rdoConsole.Checked = false;
                 rdoCorrection.Checked = false;
                 rdoF16.Checked = false;
@@ -903,7 +871,7 @@ namespace TDS
         {
             try
             {
-                nullFucntion();
+                ClearData();
                 if (rdoRequestDownload.Checked)
                 {
                     // This page fills no combos and has no wait message.
@@ -1069,20 +1037,20 @@ namespace TDS
             }
         }
 
-        bool YesOrNo = false;
+        bool passwordShown = false;
         private void btnShowHidePass_Click(object sender, EventArgs e)
         {
-            if (!YesOrNo)
+            if (!passwordShown)
             {
-                // '\0' turns masking off. YesOrNo records whether the password is currently shown.
+                // '\0' turns masking off.
                 txtPassword.PasswordChar = '\0';
                 btnShowHidePass.Text = "Hide";
-                YesOrNo = true;
+                passwordShown = true;
             }
             else
             {
                 txtPassword.PasswordChar = '*';
-                YesOrNo = false;
+                passwordShown = false;
                 btnShowHidePass.Text = "Show";
             }
 
@@ -1146,7 +1114,7 @@ namespace TDS
         /// Clears the challan and PAN boxes and both KYC radios. The combos and the date picker are
         /// left as they are.
         /// </summary>
-        public void nullFucntion()
+        public void ClearData()
         {
             txtPanOne.Text = null;
             txtPanTwo.Text = null;

@@ -29,11 +29,10 @@ namespace TDS.Modules
         public static string OpenAndReadConnection()
         {
             string s;
-            BinaryReader br;
             // The relative file name resolves against the current working directory.
             using (FileStream FS = new FileStream("ConnectionString.exe", FileMode.Open, FileAccess.Read))
             {
-                using ((br = new BinaryReader(FS)))
+                using (BinaryReader br = new BinaryReader(FS))
                 {
                     // ReadString expects the length-prefixed format written by
                     // BinaryWriter.Write(string).
@@ -46,10 +45,9 @@ namespace TDS.Modules
         public static string OpenAndReadPassword()
         {
             string s;
-            BinaryReader br;
             using (FileStream FS = new FileStream("Password.exe", FileMode.Open, FileAccess.Read))
             {
-                using ((br = new BinaryReader(FS)))
+                using (BinaryReader br = new BinaryReader(FS))
                 {
                     s = br.ReadString();
                 }

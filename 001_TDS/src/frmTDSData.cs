@@ -168,7 +168,6 @@ namespace TDS
             // RowIndex is -1 when the column header is double-clicked.
             if (e.RowIndex != -1)
             {
-                DataGridViewRow row = (DataGridViewRow)dgvDataFromCount.Rows[e.RowIndex];
                 // Closing ends the dialog; the values picked here stay available to the caller.
                 // (Under Mono, hiding a modal dialog leaves its owner disabled.)
                 Close();
@@ -185,7 +184,7 @@ namespace TDS
                     if (frmTDSMain.formType != "24")
                     {
                         con.Open();
-                        DataGridViewRow row = (DataGridViewRow)dgvDataCount.Rows[e.RowIndex];
+                        DataGridViewRow row = dgvDataCount.Rows[e.RowIndex];
                         chNo = row.Cells["ChNo"].Value.ToString();
 
                         cmd = new OleDbCommand();          //Instantiate the command object
@@ -248,7 +247,7 @@ namespace TDS
                     if (frmTDSMain.formType == "24")
                     {
                         con.Open();
-                        DataGridViewRow row = (DataGridViewRow)dgvDataCount.Rows[e.RowIndex];
+                        DataGridViewRow row = dgvDataCount.Rows[e.RowIndex];
 
                         chNo = row.Cells["ChNo"].Value.ToString();
                         // TotDeposit must hold whole-number text, for example "25000".

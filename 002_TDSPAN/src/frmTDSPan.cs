@@ -15,7 +15,7 @@ namespace TDSPAN
         OleDbConnection con = new OleDbConnection();
         public static int userIdSend;
         public bool isInvalid = false;
-        bool YesOrNo = false;
+        bool passwordShown = false;
         public static int i = 0;
         public static string formTypeSend=null;
         public static string financialYear=null;
@@ -87,24 +87,24 @@ namespace TDSPAN
             }
         }
 
-        private void FillComboBox(HtmlElement el, ComboBox cmbPanDataFormType)
+        private void FillComboBox(HtmlElement el, ComboBox cmb)
         {
-            bool SelectTimeTab = false;
-            String time = "";
+            bool isSelected = false;
+            String selectedText = "";
             foreach (HtmlElement opt in el.Children)
-                cmbPanDataFormType.Items.Add(opt.InnerText);
+                cmb.Items.Add(opt.InnerText);
             foreach (HtmlElement opt in el.Children)
             {
                 // Convert.ToBoolean accepts only "True" or "False" in any case, and null gives
                 // false. If no option is marked selected, the box text ends up empty.
-                SelectTimeTab = Convert.ToBoolean(opt.GetAttribute("Selected"));
-                if (SelectTimeTab)
+                isSelected = Convert.ToBoolean(opt.GetAttribute("Selected"));
+                if (isSelected)
                 {
-                    time = opt.InnerText;
+                    selectedText = opt.InnerText;
                     break;
                 }
             }
-            cmbPanDataFormType.Text = time;
+            cmb.Text = selectedText;
         }
 
         private void btnGoLink_Click(object sender, EventArgs e)
@@ -118,10 +118,10 @@ namespace TDSPAN
                 cmbPanDataFormType.Items.Clear();
                 cmbPanDataFinancialYear.Items.Clear();
                 cmbPanDataQuater.Items.Clear();
-                foreach (HtmlElement dr in wbTDSPan.Document.GetElementsByTagName("select"))
+                foreach (HtmlElement el in wbTDSPan.Document.GetElementsByTagName("select"))
                 {
-                    if (dr.Id == "frmType1")
-                        FillComboBox(dr, cmbPanDataFormType);
+                    if (el.Id == "frmType1")
+                        FillComboBox(el, cmbPanDataFormType);
                 }
                 // The placeholder goes in at index 0 before RefreshPanData appends the database
                 // values after it.
@@ -192,11 +192,10 @@ namespace TDSPAN
                         // The spans are read once the result page has loaded.
                         while (wbTDSPan.ReadyState != WebBrowserReadyState.Complete)
                             Application.DoEvents();
-                        HtmlElementCollection hWL;
-                        hWL = this.wbTDSPan.Document.GetElementsByTagName("span");
-                        foreach (HtmlElement hw in hWL)
+                        HtmlElementCollection spans = this.wbTDSPan.Document.GetElementsByTagName("span");
+                        foreach (HtmlElement span in spans)
                         {
-                            if (hw.InnerText == "Invalid PAN")
+                            if (span.InnerText == "Invalid PAN")
                             {
                                 status[i] = "";
                                 name[i] = "";
@@ -527,9 +526,8 @@ namespace TDSPAN
                     // a failed login. If the element is absent, the null reference lands in the
                     // catch as "Login Error".
                     HtmlElement err = wbTDSPan.Document.GetElementById("err_Summary");
-                    object obj = err.DomElement;
                     string errInnerTxt = err.InnerText;
-                    if ((errInnerTxt) != null)
+                    if (errInnerTxt != null)
                     {
                         MessageBox.Show("Invalid data provided to web browser", "Error");
                     }
@@ -617,11 +615,8 @@ namespace TDSPAN
                 // Every 'Q' in the form type is dropped, not just a trailing one. "26Q" gives "26"
                 // and "27EQ" gives "27E". stringPart starts as null, so an empty text or one made
                 // only of 'Q's leaves formType null.
-                TextBox tbox = new TextBox();
-                tbox.Text = cmbPanDataFormType.SelectedItem.ToString();
-                string tboxValue = tbox.Text;
                 String stringPart = null;
-                Char[] chArr = tboxValue.ToCharArray();
+                Char[] chArr = formTypeSend.ToCharArray();
                 foreach (Char ch in chArr)
                 {
 
@@ -741,19 +736,19 @@ namespace TDSPAN
         private void btnShowHidePass_Click(object sender, EventArgs e)
         {
             
-            if (!YesOrNo)
+            if (!passwordShown)
             {
-                // '\0' turns masking off. YesOrNo records whether the password is currently shown.
+                // '\0' turns masking off.
                 txtPassword.PasswordChar = '\0';
                 btnShowHidePass.Text = "Hide";
-                YesOrNo = true;
+                passwordShown = true;
 
             }
             else
             {
                 
                     txtPassword.PasswordChar = '*';
-                    YesOrNo = false;
+                    passwordShown = false;
                     btnShowHidePass.Text = "Show";
             }
         }
